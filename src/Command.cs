@@ -35,7 +35,7 @@ namespace Send
             cancel.Header = "取消";
             openModel.Click += delegate
             {
-                MaxscriptSDK.ExecuteStringMaxscriptQuery(command.Replace("LL_DragModelIntoTelvaRenLib", "LL_OpenModelIntoTelvaRenLib"));
+                MaxscriptSDK.ExecuteStringMaxscriptQuery(command.Replace("LL_DragModelIntoTelvaRenLib", "LL_OpenModelIntoTelvaRenLib").Replace("\\", "\\\\"));
             };
             mergeModel.Click += delegate
             {
